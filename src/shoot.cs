@@ -219,7 +219,6 @@ public class shoot : MonoBehaviour {
 		monster_name = new string[100];
 		
 		init_upgrade_description();
-		initmonster(monster_level);
 		
 		//initial the cost of the quantity 1
 		init_business_cost(1,0);
@@ -231,6 +230,7 @@ public class shoot : MonoBehaviour {
 		money=0;
 		
 		loadgame();
+		initmonster(monster_level);
 	}
 	
 	public virtual void Update () {
@@ -1362,7 +1362,7 @@ public class shoot : MonoBehaviour {
 				
 				buymulti=1;
 				
-                for (int i = 0; i < 30; ++i)
+                for (int i = 0; i <= 30; ++i)
                     monster_kill[i] = 0;
                 showgui = 500;
 
@@ -1430,7 +1430,7 @@ public class shoot : MonoBehaviour {
 				
 				buymulti=1;
 				
-				for (int i = 0; i < 30; ++i)
+				for (int i = 0; i <= 30; ++i)
 				{
 					monster_kill[i]=0;
 				}
@@ -1762,9 +1762,8 @@ public class shoot : MonoBehaviour {
 			targetx=2;
 			targety=3;
 			targetz=1;
-            newanimal.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
-
             newanimal = (Transform) Instantiate(cow,new Vector3(5.7f,0.3f,-1.5f),Quaternion.Euler(0,-90,0));
+            newanimal.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
 			newanimal.renderer.material.color=new Color(0.71875f,0.5234375f,0.04296875f);
 		}
 
@@ -1893,9 +1892,8 @@ public class shoot : MonoBehaviour {
 			targetx=2;
 			targety=3;
 			targetz=1;
-            newanimal.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
-
             newanimal = (Transform) Instantiate(cow,new Vector3(5.7f,0.3f,-1.5f),Quaternion.Euler(0,-90,0));
+            newanimal.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
 			newanimal.renderer.material.color=new Color(0.99609375f,0.83984375f,0.0f);
 		}
 
@@ -3050,8 +3048,8 @@ public class shoot : MonoBehaviour {
 		for (i = 0; i < upgrademaxsize; ++i) {
             PlayerPrefs.SetInt("upgrade" + i, upgrade[i]);
 		}
-		// Kill counts for indices 0..29 go into PlayerPrefs.
-		for (i = 0; i < 30; ++i) {
+		// Kill counts for indices 0..30 go into PlayerPrefs.
+		for (i = 0; i <= 30; ++i) {
             PlayerPrefs.SetInt("monster_kill" + i, monster_kill[i]);
 		}
 
@@ -3109,7 +3107,7 @@ public class shoot : MonoBehaviour {
 		
         upgrade_damage_level = PlayerPrefs.GetInt("upgrade_damage_level") ;
         upgrade_range_level = PlayerPrefs.GetInt("upgrade_range_level") ;
-        upgrade_slime_level = PlayerPrefs.GetInt("upgrade_slime_level") ;
+        upgrade_slime_level = PlayerPrefs.GetInt("upgrade_slime_level", 1) ;
         init_upgrade_damage(upgrade_damage_level);
 		init_upgrade_range(upgrade_range_level);
         init_upgrade_slime(upgrade_slime_level);
@@ -3125,13 +3123,14 @@ public class shoot : MonoBehaviour {
 		init_business_cost(3,business_quantity3);
 		init_business_cost(4,business_quantity4);
 		init_business_cost(5,business_quantity5);
+		buymulti=1;
 
 		
 		int i;
 		for (i = 0; i < upgrademaxsize; ++i) {
             upgrade[i] = PlayerPrefs.GetInt("upgrade" + i);
 		}
-		for (i = 0; i < 30; ++i) {
+		for (i = 0; i <= 30; ++i) {
             monster_kill[i] = PlayerPrefs.GetInt("monster_kill" + i);
 		}
 
