@@ -394,6 +394,7 @@ namespace UnityEngine
 		{
 			controls.Clear();
 			views.Clear();
+			views.Push(Vector2.zero);
 			clickUsed = false;
 		}
 
@@ -430,7 +431,7 @@ namespace UnityEngine
 
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
-			Vector2 o = views.Count > 0 ? views.Peek() : Vector2.zero;
+			Vector2 o = views.Peek();
 			views.Push(new Vector2(o.x + position.x - scrollPosition.x, o.y + position.y - scrollPosition.y));
 			return scrollPosition;
 		}
@@ -442,7 +443,7 @@ namespace UnityEngine
 
 		static Rect Place(string kind, Rect position, string text)
 		{
-			Vector2 o = views.Count > 0 ? views.Peek() : Vector2.zero;
+			Vector2 o = views.Peek();
 			Vector3 a = matrix.MultiplyPoint3x4(new Vector3(position.x + o.x, position.y + o.y, 0));
 			Vector3 b = matrix.MultiplyPoint3x4(new Vector3(position.x + o.x + position.width, position.y + o.y + position.height, 0));
 			Rect r = new Rect(a.x, a.y, b.x - a.x, b.y - a.y);
