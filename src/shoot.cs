@@ -255,25 +255,25 @@ public class shoot : MonoBehaviour {
 			//Cal income per second
 			if(business_profit_nonillion1==1||business_profit_nonillion2==1||business_profit_nonillion3==1||business_profit_nonillion4==1||business_profit_nonillion5==1)
 				cps_nonillion=1;
-			// Profits whose flag is still 0 are divided by 10^30 here so that all five terms share
-			// one scale. Their flags are not changed. init_business_profit recomputes them from
-			// scratch on the next purchase or load.
+			// Copies of the profits whose flag is still 0 are divided by 10^30 here so that all five
+			// terms share one scale. The profits themselves and their flags are not changed.
+			float profit1=business_profit1, profit2=business_profit2, profit3=business_profit3, profit4=business_profit4, profit5=business_profit5;
 			if(cps_nonillion==1)
 			{
 				if(business_profit_nonillion1==0)
-					business_profit1=business_profit1/(Mathf.Pow(10,30));
+					profit1=business_profit1/(Mathf.Pow(10,30));
 				if(business_profit_nonillion2==0)
-					business_profit2=business_profit2/(Mathf.Pow(10,30));
+					profit2=business_profit2/(Mathf.Pow(10,30));
 				if(business_profit_nonillion3==0)
-					business_profit3=business_profit3/(Mathf.Pow(10,30));
+					profit3=business_profit3/(Mathf.Pow(10,30));
 				if(business_profit_nonillion4==0)
-					business_profit4=business_profit4/(Mathf.Pow(10,30));
+					profit4=business_profit4/(Mathf.Pow(10,30));
 				if(business_profit_nonillion5==0)
-					business_profit5=business_profit5/(Mathf.Pow(10,30));
+					profit5=business_profit5/(Mathf.Pow(10,30));
 			}
 			// Once cps_nonillion is 1, every profit term must be in 10^30 units before summing.
 			// The block above rescales the ones still at flag 0 before they are added together.
-			cps = business_profit1 + business_profit2 + business_profit3 + business_profit4 + business_profit5; 
+			cps = profit1 + profit2 + profit3 + profit4 + profit5; 
 			// The income tick converts cps to the scale of money before adding. Example: cps 5
 			// (flag 0) and money 2 (flag 1) adds 5e-30, which is negligible. cps 2 (flag 1) and
 			// money flag 0 adds 2e30.
@@ -1469,18 +1469,21 @@ public class shoot : MonoBehaviour {
 					if(money_nonillion==cps_nonillion)
 					{
 						money=money+(cps*3600);
-						lifetimeearning=lifetimeearning+(cps*3600);
 					}
 					if(money_nonillion>cps_nonillion)
 					{
 						money=money+((cps*3600)/(Mathf.Pow(10,30)));
-						lifetimeearning=lifetimeearning+((cps*3600)/(Mathf.Pow(10,30)));
 					}
 					if(money_nonillion<cps_nonillion)
 					{
 						money=money+((cps*3600)*(Mathf.Pow(10,30)));
-						lifetimeearning=lifetimeearning+((cps*3600)*(Mathf.Pow(10,30)));
 					}
+					if(lifetimeearning_nonillion==cps_nonillion)
+						lifetimeearning=lifetimeearning+(cps*3600);
+					if(lifetimeearning_nonillion>cps_nonillion)
+						lifetimeearning=lifetimeearning+((cps*3600)/(Mathf.Pow(10,30)));
+					if(lifetimeearning_nonillion<cps_nonillion)
+						lifetimeearning=lifetimeearning+((cps*3600)*(Mathf.Pow(10,30)));
 					savegame();
 				}
 			}
@@ -1518,18 +1521,21 @@ public class shoot : MonoBehaviour {
 					if(money_nonillion==cps_nonillion)
 					{
 						money=money+(cps*3600);
-						lifetimeearning=lifetimeearning+(cps*3600);
 					}
 					if(money_nonillion>cps_nonillion)
 					{
 						money=money+((cps*3600)/(Mathf.Pow(10,30)));
-						lifetimeearning=lifetimeearning+((cps*3600)/(Mathf.Pow(10,30)));
 					}
 					if(money_nonillion<cps_nonillion)
 					{
 						money=money+((cps*3600)*(Mathf.Pow(10,30)));
-						lifetimeearning=lifetimeearning+((cps*3600)*(Mathf.Pow(10,30)));
 					}
+					if(lifetimeearning_nonillion==cps_nonillion)
+						lifetimeearning=lifetimeearning+(cps*3600);
+					if(lifetimeearning_nonillion>cps_nonillion)
+						lifetimeearning=lifetimeearning+((cps*3600)/(Mathf.Pow(10,30)));
+					if(lifetimeearning_nonillion<cps_nonillion)
+						lifetimeearning=lifetimeearning+((cps*3600)*(Mathf.Pow(10,30)));
 					savegame();
 				}
 			}
@@ -1671,6 +1677,11 @@ public class shoot : MonoBehaviour {
 		business_profit3=49f*business_quantity3*upgrade_business_multi3*(achievement_business_multi3)*(achievement_business_multiall)*(1+soulgain/100);
 		business_profit4=343f*business_quantity4*upgrade_business_multi4*(achievement_business_multi4)*(achievement_business_multiall)*(1+soulgain/100);
 		business_profit5=2401f*business_quantity5*upgrade_business_multi5*(achievement_business_multi5)*(achievement_business_multiall)*(1+soulgain/100);
+		business_profit_nonillion1=0;
+		business_profit_nonillion2=0;
+		business_profit_nonillion3=0;
+		business_profit_nonillion4=0;
+		business_profit_nonillion5=0;
 
         if (Mathf.Log10(business_profit1) > 30) {
             business_profit1 = business_profit1 / (Mathf.Pow(10, 30));
@@ -2121,6 +2132,7 @@ public class shoot : MonoBehaviour {
         // with no soul gives health 8 and worth 2. Level 30 gives 8^30, about 1.2e27.
         monster_health = 1;
 		monster_worth = 0.25f*(1+soulgain/100);
+		monster_worth_nonillion=0;
 		for(int i=0;i<mylevel;i++)
 		{
 			monster_health=monster_health*8;
@@ -2194,16 +2206,18 @@ public class shoot : MonoBehaviour {
 				// The kill count for this level is what unlocks the next-level button in
 				// showfront.
 				monster_kill[monster_level]=monster_kill[monster_level]+1;
-				if(money_nonillion==0)
-				{
+				if(money_nonillion==monster_worth_nonillion)
 					money=money+monster_worth;
-					lifetimeearning=lifetimeearning+monster_worth;
-				}
-				else if(money_nonillion==1)
-				{
+				else if(money_nonillion>monster_worth_nonillion)
 					money=money+(monster_worth/(Mathf.Pow(10,30)));
+				else
+					money=money+(monster_worth*(Mathf.Pow(10,30)));
+				if(lifetimeearning_nonillion==monster_worth_nonillion)
+					lifetimeearning=lifetimeearning+monster_worth;
+				else if(lifetimeearning_nonillion>monster_worth_nonillion)
 					lifetimeearning=lifetimeearning+(monster_worth/(Mathf.Pow(10,30)));
-				}
+				else
+					lifetimeearning=lifetimeearning+(monster_worth*(Mathf.Pow(10,30)));
 
                 newanimal.transform.rotation = Quaternion.Euler(0, -90, -90);
 
@@ -3088,18 +3102,21 @@ public class shoot : MonoBehaviour {
 		if(money_nonillion==cps_nonillion)
 		{
 			money=money+(cps*gaptime);
-			lifetimeearning=lifetimeearning+(cps*gaptime);
 		}
 		if(money_nonillion>cps_nonillion)
 		{
 			money=money+((cps*gaptime)/(Mathf.Pow(10,30)));
-			lifetimeearning=lifetimeearning+((cps*gaptime)/(Mathf.Pow(10,30)));
 		}
 		if(money_nonillion<cps_nonillion)
 		{
 			money=money+((cps*gaptime)*(Mathf.Pow(10,30)));
-			lifetimeearning=lifetimeearning+((cps*gaptime)*(Mathf.Pow(10,30)));
 		}
+		if(lifetimeearning_nonillion==cps_nonillion)
+			lifetimeearning=lifetimeearning+(cps*gaptime);
+		if(lifetimeearning_nonillion>cps_nonillion)
+			lifetimeearning=lifetimeearning+((cps*gaptime)/(Mathf.Pow(10,30)));
+		if(lifetimeearning_nonillion<cps_nonillion)
+			lifetimeearning=lifetimeearning+((cps*gaptime)*(Mathf.Pow(10,30)));
 		// Uses the same lifetime clamp as a soul reset, so offline gains cannot push lifetime
 		// beyond the rescaling range.
 		if(lifetimeearning_nonillion==1 && lifetimeearning>200000000)
@@ -3110,6 +3127,7 @@ public class shoot : MonoBehaviour {
         upgrade_slime_level = PlayerPrefs.GetInt("upgrade_slime_level", 1) ;
         init_upgrade_damage(upgrade_damage_level);
 		init_upgrade_range(upgrade_range_level);
+		scalerange=range*Mathf.Pow(0.9f,monster_level);
         init_upgrade_slime(upgrade_slime_level);
 
         business_quantity1 = PlayerPrefs.GetInt("business_quantity1");

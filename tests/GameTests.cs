@@ -105,6 +105,14 @@ public class GameTests
 		Assert.Contains("Kill: 1", s);
 		Assert.False((bool)monster);
 		Assert.True((bool)p.shoot.newanimal);
+
+		// lifetime in nonillion units while money is not
+		p = Start("lifetimeearning=2", "lifetimeearning_nonillion=1");
+		for (int i = 0; i < 8; i++)
+			p.Command("click 400 500");
+		Run(p, "wait 0.02");
+		Assert.Equal(2, p.shoot.money);
+		Near(2, p.shoot.lifetimeearning);
 	}
 
 	[Fact]
@@ -253,6 +261,15 @@ public class GameTests
 		p.shoot.money = 100;
 		Run(p, "click 100 110", "click 380 190");
 		Assert.Equal(16, p.shoot.business_profit1);
+
+		// a line that was in nonillion units before the reset is back in plain units
+		p = Start();
+		p.shoot.business_profit1 = 2;
+		p.shoot.business_profit_nonillion1 = 1;
+		Run(p, "click 100 260", "click 310 190", "click 310 190");
+		p.shoot.money = 100;
+		Assert.Contains("Bring $1.00 cps", Run(p, "click 100 110", "click 380 190", "wait 0.02"));
+		Assert.Equal(0, p.shoot.cps_nonillion);
 	}
 
 	[Fact]
@@ -274,6 +291,10 @@ public class GameTests
 		string printed = Output(() => Run(p, "click 310 190"));
 		Assert.Contains("load level 1", printed);
 		Assert.Contains("gems=0", File.ReadAllLines("playerprefs.txt"));
+
+		p = Start("gems=1", "lifetimeearning=2", "lifetimeearning_nonillion=1", "business_quantity1=10");
+		Run(p, "wait 1.1", "click 600 210", "click 310 150");
+		Near(2, p.shoot.lifetimeearning);
 	}
 
 	[Fact]
@@ -305,6 +326,11 @@ public class GameTests
 		p.shoot.money = 999;
 		p.Command("focus on");
 		Assert.Equal(2, p.shoot.money);
+
+		p = Start("money=200");
+		Run(p, "click 310 160", "focus on");
+		Assert.Equal(0, p.shoot.upgrade_range_level);
+		Near(4.5 * 0.9, p.shoot.scalerange);
 
 		// the first monster and the range come after the save is loaded
 		p = Start("soulgain=1000", "upgrade_range_level=2");
@@ -338,6 +364,15 @@ public class GameTests
 		Run(p, "click 310 90");
 		Assert.Equal(1, p.shoot.upgrade_damage_level);
 		Near(1.5, p.shoot.money);
+
+		p = Start("soulgain=1E+6");
+		p.shoot.monster_level = 30;
+		p.shoot.initmonster(30);
+		p.shoot.damage = 2e27f;
+		Run(p, "click 400 500", "wait 0.02");
+		Assert.Equal(1, p.shoot.monster_worth_nonillion);
+		Near(0.25 * Math.Pow(8, 30) * 10001, p.shoot.money);
+		Assert.Contains("Worth: $386.89 Octtillion", Run(p, "click 310 290"));
 	}
 
 	[Fact]
@@ -409,6 +444,9 @@ public class GameTests
 		Assert.Equal(1, p.shoot.cps_nonillion);
 		Assert.Equal(1, p.shoot.money_nonillion);
 		Near(2, p.shoot.money);
+		Run(p, "wait 1.1");
+		Assert.Equal(10, p.shoot.business_profit1);
+		Near(4, p.shoot.money);
 
 		// a buy that leaves less than one nonillion unit moves money back to plain units
 		p = Start("money=1.2", "money_nonillion=1");
@@ -475,5 +513,7 @@ public class GameTests
 		Assert.InRange(p.shoot.lifetimeearning, 500, 510);
 		p = Start("cps=5", "curtime=1");
 		Assert.Equal(5000000, p.shoot.money);
+		p = Start("cps=5", "lifetimeearning=2", "lifetimeearning_nonillion=1", Now(100));
+		Near(2, p.shoot.lifetimeearning);
 	}
 }
