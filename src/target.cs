@@ -5,10 +5,6 @@ using UnityEngine;
 public class target : MonoBehaviour
 {
     public Transform cc;
-    public target()
-    {
-
-    }
 
     public virtual void Start()
     {
@@ -26,11 +22,6 @@ public class target : MonoBehaviour
     /// </summary>
     public virtual void OnCollisionEnter( Collision collision )
     {
-        ( ( shoot )( ( Component )cc ).GetComponent(typeof(shoot)) ).monster_gethit();
-    }
-
-    public virtual void Main()
-    {
-        
+        cc.GetComponent<shoot>().monster_gethit();
     }
 }

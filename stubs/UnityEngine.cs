@@ -93,11 +93,6 @@ namespace UnityEngine
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return components.FirstOrDefault(type.IsInstanceOfType);
-		}
-
 		// Calls the method of that name, public or not, on each MonoBehaviour that has one.
 		public void SendMessage(string methodName, object value = null)
 		{
@@ -121,11 +116,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component
 		{
 			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
 		}
 
 		internal virtual Component CopyTo(GameObject go)
