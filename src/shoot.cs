@@ -385,8 +385,7 @@ public class shoot : MonoBehaviour {
         scale.x = Screen.width / originalWidth; // calculate hor scale
         scale.y = Screen.height / originalHeight; // calculate vert scale
         scale.z = 1;
-        var svMat = GUI.matrix; // save current matrix
-                                //substituting matrix.identity for scale
+        //substituting matrix.identity for scale
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 
         // showgui selects the screen. 100 damage, 200 business, 300 upgrades, 400 achievements,
@@ -2158,37 +2157,31 @@ public class shoot : MonoBehaviour {
 
 		// The shooter shrinks to 0.95^level on x and z and to three times that on y. Each axis is
 		// written through a copy of the Vector3, because localScale returns a value type.
-		float tempscale=Mathf.Pow(0.95f,mylevel);
         Vector3 temp= source.transform.localScale;
-		temp.x=tempscale;
+		temp.x=Mathf.Pow(0.95f,mylevel);
 		source.transform.localScale=temp;
 		
-		tempscale=3*Mathf.Pow(0.95f,mylevel);
 		temp=source.transform.localScale;
-		temp.y=tempscale;
+		temp.y=3*Mathf.Pow(0.95f,mylevel);
 		source.transform.localScale=temp;
 		
-		tempscale=Mathf.Pow(0.95f,mylevel);
 		temp=source.transform.localScale;
-		temp.z=tempscale;
+		temp.z=Mathf.Pow(0.95f,mylevel);
 		source.transform.localScale=temp;
 		
 		
 		// The target's scale is set to the per-level values chosen above. This resizes whatever
 		// collider it carries.
-		tempscale=targetx;
 		temp=target.transform.localScale;
-		temp.x=tempscale;
+		temp.x=targetx;
 		target.transform.localScale=temp;
 		
-		tempscale=targety;
 		temp=target.transform.localScale;
-		temp.y=tempscale;
+		temp.y=targety;
 		target.transform.localScale=temp;
 		
-		tempscale=targetz;
 		temp=target.transform.localScale;
-		temp.z=tempscale;
+		temp.z=targetz;
 		target.transform.localScale=temp;
 		
 	}
@@ -2226,9 +2219,8 @@ public class shoot : MonoBehaviour {
                 // knocked-down pose.
                 if (monster_level == 9 || monster_level == 10)
                 {
-                    int temph = 0;
                     Vector3 temp = newanimal.transform.position;
-                    temp.y = temph;
+                    temp.y = 0;
                     newanimal.transform.position = temp;
                 }
 
@@ -2307,11 +2299,10 @@ public class shoot : MonoBehaviour {
     /// icon and then restored.
     /// </summary>
     public virtual void showfront () {
-		bool Mute=true;
         GUI.skin = muteskin;
             if (GUI.Button(new Rect(10,10,50,50), mute))
 			{
-				if(music.mute==Mute)
+				if(music.mute)
 				{
 					music.mute=false;
 				}
@@ -2383,8 +2374,7 @@ public class shoot : MonoBehaviour {
     /// to 27, and anything below 25 maps to 1.
     /// </summary>
     public virtual int multiply (int myinput) {
-		int output;
-		output=1;
+		int output=1;
 
 		if(myinput>=1000)
 			output=output*531441;
@@ -3016,13 +3006,12 @@ public class shoot : MonoBehaviour {
     /// the gap between the saved and current time.
     /// </summary>
     public virtual void OnApplicationFocus (bool focusStatus) {
-		bool Unpause=true;
         if (!focusStatus) {
             Debug.Log("pause");
 
             savegame();
         }
-        if (focusStatus == Unpause) {
+        if (focusStatus) {
 
             Debug.Log("unpause");
             loadgame();
@@ -3035,8 +3024,8 @@ public class shoot : MonoBehaviour {
 
 		// The save time is stored as whole seconds since the Unix epoch. loadgame subtracts it to
 		// find the offline gap.
-		DateTime GetEpochTime = new DateTime(1970,1,1,0,0,0,DateTimeKind.Utc);
-		curtime = (int)(DateTime.UtcNow - GetEpochTime).TotalSeconds;
+		DateTime epoch = new DateTime(1970,1,1,0,0,0,DateTimeKind.Utc);
+		curtime = (int)(DateTime.UtcNow - epoch).TotalSeconds;
         PlayerPrefs.SetInt("curtime", curtime);
         Debug.Log("curtime:" + curtime);
 		
@@ -3076,12 +3065,10 @@ public class shoot : MonoBehaviour {
         // clamped below.
         loadtime = PlayerPrefs.GetInt("curtime");
 
-        DateTime GetEpochTime = new DateTime(1970,1,1,0,0,0,DateTimeKind.Utc);
-		curtime = (int)(DateTime.UtcNow - GetEpochTime).TotalSeconds;
+        DateTime epoch = new DateTime(1970,1,1,0,0,0,DateTimeKind.Utc);
+		curtime = (int)(DateTime.UtcNow - epoch).TotalSeconds;
 
-        int gaptime;
-		gaptime = 0;
-		gaptime= curtime - loadtime;
+        int gaptime= curtime - loadtime;
 		// Offline time is capped at 1,000,000 s, about 11.6 days.
 		if(gaptime>1000000)
 			gaptime=1000000;
@@ -3159,32 +3146,24 @@ public class shoot : MonoBehaviour {
     public virtual void OnKongregateAPILoaded(string userInfo)
     {
 		KONGREGATE_LOADED = true;
-        // userInfo is expected as "id|name|token". "|"[0] passes the char '|' to Split. int.Parse
-        // throws if the first field is not numeric.
-        string[] userInfoParams = userInfo.Split("|"[0]);
-		USER_ID = System.Int32.Parse(userInfoParams[0]);
+        // userInfo is expected as "id|name|token". int.Parse throws if the first field is not numeric.
+        string[] userInfoParams = userInfo.Split('|');
+		USER_ID = int.Parse(userInfoParams[0]);
 		USER_NAME = userInfoParams[1];
 		GAME_AUTH_TOKEN = userInfoParams[2];
     }
 
     public virtual bool APILoaded () {
-		bool Loaded=true;;
         // Stats count as available only after the Kongregate callback has run and the user is not
         // the default "Guest".
-        return ((USER_NAME != "Guest" && KONGREGATE_LOADED == Loaded) ? true : false);
+        return USER_NAME != "Guest" && KONGREGATE_LOADED;
     }
 
     public virtual void SubmitData (string dataname, int datavalue) {
-		bool Loaded=true;
-        if (APILoaded() == Loaded) {
+        if (APILoaded()) {
             // Forwards the stat to the hosting page through a JavaScript call. Outside a web
             // player host nothing receives it.
             Application.ExternalCall("kongregate.stats.submit", dataname, datavalue);
         }
     }
-
-    public virtual void Main () {
-    }
-
-
 }
