@@ -496,7 +496,7 @@ public class shoot : MonoBehaviour {
 			
 		}
 		
-		// Upgrade GUI
+		// Business GUI
 		if (showgui==200)
 		{
 			showfront();
